@@ -15,7 +15,7 @@ public class Program
         circle.AddComponent<Rigidbody2D>();
         circle.AddComponent<Renderer>();
         SetRandomeColorAndTag colour = circle.AddComponent<SetRandomeColorAndTag>();
-        colour.circleMaterical = Array.ConvertAll(colour.circleTag, tag => new Material { name = tag });
+        colour.circleMaterical = Array.ConvertAll(colour.circleTag, tag => new Material());
         Text score = new(), highScore = new();
         faces = Array.ConvertAll(colour.circleTag, tag =>
         {

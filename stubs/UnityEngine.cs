@@ -56,7 +56,7 @@ public class MonoBehaviour : Component { }
 public class Collider2D : Component { }
 public class Rigidbody2D : Component { public float gravityScale; }
 public class Renderer : Component { public Material material; }
-public class Material { public string name; }
+public class Material { }
 public class Transform { public Quaternion rotation; }
 public struct Vector3 { public static Vector3 forward; }
 
